@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Aspose.Pdf;
-using Aspose.Pdf.Exceptions;
 
 namespace Ixtevo.Objectif.Components.DocumentComposerComponent.TalvaRex.Converters
 {
