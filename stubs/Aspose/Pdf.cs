@@ -1,5 +1,5 @@
 // Stands in for Aspose.Pdf, a paid product that no registry here serves; it renders nothing.
-// A document keeps the bytes it was read from as its one page; Save writes the pages that stay.
+// A document keeps the bytes it was read from as its one page; pages are numbered from 1, and Save writes the pages that stay.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,7 +48,7 @@ namespace Aspose.Pdf
         {
             foreach (int pageIndex in pageIndexes.OrderByDescending(pageIndex => pageIndex))
             {
-                Held.RemoveAt(pageIndex);
+                Held.RemoveAt(pageIndex - 1);
             }
         }
     }

@@ -40,7 +40,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.TalvaRex.Converte
                         int[] pageIndexesToDelete = new int[pagesToDelete];
                         for (int i = 0; i < pagesToDelete; i++)
                         {
-                            pageIndexesToDelete[i] = i + maxPages;
+                            pageIndexesToDelete[i] = i + maxPages + 1;
                         }
                         document.Pages.Delete(pageIndexesToDelete);
                     }
