@@ -41,7 +41,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.TalvaRex.Converte
                 {
                     doc = doc.ExtractPages(0, maxPages);
                 }
-                var excelOptions = new HtmlSaveOptions()
+                var htmlOptions = new HtmlSaveOptions()
                 {
                     SaveFormat = SaveFormat.Html,
                     ExportImagesAsBase64 = true,
@@ -49,10 +49,10 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.TalvaRex.Converte
                 };
                 if (!exportHeaderFooter)
                 {
-                    excelOptions.ExportHeadersFootersMode = ExportHeadersFootersMode.None;
+                    htmlOptions.ExportHeadersFootersMode = ExportHeadersFootersMode.None;
                 }
 
-                doc.Save(outputFileName, excelOptions);
+                doc.Save(outputFileName, htmlOptions);
             }
             catch (Exception ex)
             {
